@@ -5,7 +5,7 @@ namespace Bratalor.Salesforce.Domain.Common.Models;
 /// </summary>
 public class AttributesModel
 {
-    public string? Type { get; set; } = default!;
-    public string? Url { get; set; } = default!;
+    public string? Type { get; set; }
+    public string? Url { get; set; }
     public IDictionary<string, object?>? AdditionalProperties { get; set; }
 }
