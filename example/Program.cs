@@ -4,16 +4,18 @@ using Bratalor.Salesforce.Domain.Account.Queries;
 using Bratalor.Salesforce.Domain.Partner;
 using Bratalor.Salesforce.Domain.Partner.Queries;
 
+const string DefaultUrl = "http://127.0.0.1:5080/services/data/v58.0/";
+
 if (args.Length == 0)
 {
     Console.WriteLine("Usage: dotnet run --project example -- <account Id>");
-    Console.WriteLine("SALESFORCE_URL sets the REST root, by default http://127.0.0.1:5080/services/data/v58.0/");
+    Console.WriteLine("SALESFORCE_URL sets the REST root, by default " + DefaultUrl);
     return 1;
 }
 
 var http = new HttpClient
 {
-    BaseAddress = new Uri(Environment.GetEnvironmentVariable("SALESFORCE_URL") ?? "http://127.0.0.1:5080/services/data/v58.0/"),
+    BaseAddress = new Uri(Environment.GetEnvironmentVariable("SALESFORCE_URL") ?? DefaultUrl),
 };
 var account = await new AccountWebClient(http).HandleAsync(new AccountGetByIdQuery { Id = args[0] });
 Console.WriteLine($"Account {account.Id}: {account.Name}");
